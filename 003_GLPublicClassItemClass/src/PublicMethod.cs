@@ -533,9 +533,9 @@ namespace GL_PublicClass.ItemClass
                 prBar.Visible = true;
                 RegeditClass regeditclass = new RegeditClass();
                 string strpath = regeditclass.Get_regedit(@"SOFTWARE\BlueStacks\Guests\Android\BlockDevice\1", "Path");
-                if (strpath.LastIndexOf('\\') >= 0)
+                if (strpath.LastIndexOf(Path.DirectorySeparatorChar) >= 0)
                 {
-                    strpath = strpath.Remove(strpath.LastIndexOf('\\'));
+                    strpath = strpath.Remove(strpath.LastIndexOf(Path.DirectorySeparatorChar));
                 }
                 if (strpath == "")
                 {
@@ -550,62 +550,62 @@ namespace GL_PublicClass.ItemClass
                         Directory.CreateDirectory(firstbackup);
                     }
 
-                    if (!Directory.Exists(firstbackup + @"\SDCard.sparsefs"))
+                    if (!Directory.Exists(firstbackup + @"/SDCard.sparsefs"))
                     {
-                        Directory.Move(strpath + @"\SDCard.sparsefs", firstbackup + @"\SDCard.sparsefs");
-                        Directory.Move(strpath + @"\Data.sparsefs", firstbackup + @"\Data.sparsefs");
+                        Directory.Move(strpath + @"/SDCard.sparsefs", firstbackup + @"/SDCard.sparsefs");
+                        Directory.Move(strpath + @"/Data.sparsefs", firstbackup + @"/Data.sparsefs");
                     }
                     config.Write("SDpath", "Backup", firstbackup);
 
                     //使原始的 文件夹变为SD卡文件
-                    if (!Directory.Exists(strpath + @"\Data.sparsefs"))
+                    if (!Directory.Exists(strpath + @"/Data.sparsefs"))
                     {
-                        Directory.CreateDirectory(strpath + @"\Data.sparsefs");
+                        Directory.CreateDirectory(strpath + @"/Data.sparsefs");
                     }
-                    if (!Directory.Exists(strpath + @"\SDCard.sparsefs"))
+                    if (!Directory.Exists(strpath + @"/SDCard.sparsefs"))
                     {
-                        Directory.CreateDirectory(strpath + @"\SDCard.sparsefs");
+                        Directory.CreateDirectory(strpath + @"/SDCard.sparsefs");
                     }
 
                     prBar.Visible = true;
-                    string Route2 = "Tool\\SD" + Routii;
+                    string Route2 = "Tool/SD" + Routii;
                     try
                     {
-                        if (!Directory.Exists(Route2 + @"\Data.sparsefs"))
+                        if (!Directory.Exists(Route2 + @"/Data.sparsefs"))
                         {
-                            Directory.CreateDirectory(Route2 + @"\Data.sparsefs");
+                            Directory.CreateDirectory(Route2 + @"/Data.sparsefs");
                         }
-                        if (!Directory.Exists(Route2 + @"\SDCard.sparsefs"))
+                        if (!Directory.Exists(Route2 + @"/SDCard.sparsefs"))
                         {
-                            Directory.CreateDirectory(Route2 + @"\SDCard.sparsefs");
+                            Directory.CreateDirectory(Route2 + @"/SDCard.sparsefs");
                         }
                         lab_num.Text = "4/1";
-                        if (!File.Exists(Route2 + @"\SDCard.sparsefs\Store"))
+                        if (!File.Exists(Route2 + @"/SDCard.sparsefs/Store"))
                         {
-                            FileStream fs = File.Create(Route2 + @"\SDCard.sparsefs\Store");
+                            FileStream fs = File.Create(Route2 + @"/SDCard.sparsefs/Store");
                             fs.Close();
                         }
                         lab_num.Text = "4/2";
-                        if (!File.Exists(Route2 + @"\Data.sparsefs\Store"))
+                        if (!File.Exists(Route2 + @"/Data.sparsefs/Store"))
                         {
-                            FileStream fs = File.Create(Route2 + @"\Data.sparsefs\Store");
+                            FileStream fs = File.Create(Route2 + @"/Data.sparsefs/Store");
                             fs.Close();
                         }
 
                         lab_num.Text = "4/3";
 
                         HttpDownLoad httpdl = new HttpDownLoad();
-                        if (httpdl.httpDownFile(@"http://down.dranevo.net.cn/FileSD/" + Routii + "/Map.rar", @"Tool\SD" + Routii + @"\SDCard.sparsefs\Map", prBar, lab_down))
+                        if (httpdl.httpDownFile(@"http://down.dranevo.net.cn/FileSD/" + Routii + "/Map.rar", @"Tool/SD" + Routii + @"/SDCard.sparsefs/Map", prBar, lab_down))
                         {
 
                             lab_num.Text = "4/4";
                             HttpDownLoad httpdl2 = new HttpDownLoad();
-                            if (httpdl2.httpDownFile(@"http://down.dranevo.net.cn/FileSD/data/Map.rar", @"Tool\SD" + Routii + @"\Data.sparsefs\Map", prBar, lab_down))
+                            if (httpdl2.httpDownFile(@"http://down.dranevo.net.cn/FileSD/data/Map.rar", @"Tool/SD" + Routii + @"/Data.sparsefs/Map", prBar, lab_down))
                             {
-                                File.Copy(Route2 + @"\Data.sparsefs\Map", strpath + @"\Data.sparsefs\Map", true);
-                                File.Copy(Route2 + @"\SDCard.sparsefs\Map", strpath + @"\SDCard.sparsefs\Map", true);
-                                File.Copy(Route2 + @"\SDCard.sparsefs\Store", strpath + @"\SDCard.sparsefs\Store", true);
-                                File.Copy(Route2 + @"\Data.sparsefs\Store", strpath + @"\Data.sparsefs\Store", true);
+                                File.Copy(Route2 + @"/Data.sparsefs/Map", strpath + @"/Data.sparsefs/Map", true);
+                                File.Copy(Route2 + @"/SDCard.sparsefs/Map", strpath + @"/SDCard.sparsefs/Map", true);
+                                File.Copy(Route2 + @"/SDCard.sparsefs/Store", strpath + @"/SDCard.sparsefs/Store", true);
+                                File.Copy(Route2 + @"/Data.sparsefs/Store", strpath + @"/Data.sparsefs/Store", true);
                                 lab_num.Text = "SD卡扩展完成";
                                 lab_down.Text = "";
                                 if (PublicMethod.Mess("现在启动", "取消", "你的SD卡已经扩展到" + Routii + "G，重启模拟器后生效，是否现在启动模拟器？"))

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using GL_PublicClass.SetForms;
 
 namespace GL_SetSB.SetForms
 {
@@ -173,17 +174,17 @@ namespace GL_SetSB.SetForms
                 {
                     if (nowPath != "")
                     {
-                        if (System.IO.Directory.Exists(nowPath + "\\SDCard.sparsefs"))
+                        if (System.IO.Directory.Exists(nowPath + "/SDCard.sparsefs"))
                         {
-                            System.IO.Directory.Delete(nowPath + "\\SDCard.sparsefs", true);
+                            System.IO.Directory.Delete(nowPath + "/SDCard.sparsefs", true);
                         }
-                        System.IO.Directory.Move(backupPath + "\\SDCard.sparsefs", nowPath + "\\SDCard.sparsefs");
+                        System.IO.Directory.Move(backupPath + "/SDCard.sparsefs", nowPath + "/SDCard.sparsefs");
 
-                        if (System.IO.Directory.Exists(nowPath + "\\Data.sparsefs"))
+                        if (System.IO.Directory.Exists(nowPath + "/Data.sparsefs"))
                         {
-                            System.IO.Directory.Delete(nowPath + "\\Data.sparsefs", true);
+                            System.IO.Directory.Delete(nowPath + "/Data.sparsefs", true);
                         }
-                        System.IO.Directory.Move(backupPath + "\\Data.sparsefs", nowPath + "\\Data.sparsefs");
+                        System.IO.Directory.Move(backupPath + "/Data.sparsefs", nowPath + "/Data.sparsefs");
                     }
                     else//没有当前目录，那么默认当前目录是系统默认目录
                     {

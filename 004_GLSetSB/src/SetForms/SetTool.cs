@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using GL_PublicClass.ItemClass;
+using GL_PublicClass.SetForms;
 
 #endregion
 
