@@ -112,7 +112,7 @@ namespace GeiLiTool
             System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
             // The updater is looked up in the current working directory, so it is found only when
             // the program is started from its own folder.
-            info.FileName = System.Environment.CurrentDirectory + "\\updata.exe";//启动的应用程序名
+            info.FileName = System.Environment.CurrentDirectory + "/updata.exe";//启动的应用程序名
             info.Arguments = " ";
             info.WorkingDirectory = "";//启动应用程序的初始目录
             info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;//窗口状态

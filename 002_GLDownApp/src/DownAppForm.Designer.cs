@@ -45,7 +45,7 @@ namespace GL_DownApp
         private string PubAppFileName = "";
         private string PubAppName = "";
         private string PubImgPath = "";
-        private string xmlPath = @"UserData\Task\Cache.xml";
+        private string xmlPath = @"UserData/Task/Cache.xml";
         private bool thre = false;
         private bool threInstall = false;
         private bool threPause = false;
@@ -121,7 +121,7 @@ namespace GL_DownApp
                     return;
                 }
 
-                string imgPath = @"UserData\My App\" + AppName + "." + imgUrl.Substring(imgUrl.LastIndexOf('.') + 1);
+                string imgPath = @"UserData/My App/" + AppName + "." + imgUrl.Substring(imgUrl.LastIndexOf('.') + 1);
 
                 try
                 {
@@ -271,7 +271,7 @@ namespace GL_DownApp
 
                         PubAppName = xn["AppName"].InnerText;
                         PubDownUrl = xn["URL"].InnerText;
-                        PubAppFileName = @"UserData\AppSetup\" + xn["AppName"].InnerText + PubDownUrl.Remove(0, PubDownUrl.LastIndexOf('.'));
+                        PubAppFileName = @"UserData/AppSetup/" + xn["AppName"].InnerText + PubDownUrl.Remove(0, PubDownUrl.LastIndexOf('.'));
 
                         Label lbl = lStatus as Label;
                         EXControlListViewSubItem ctlsubitem = lbl.Tag as EXControlListViewSubItem;
@@ -349,26 +349,26 @@ namespace GL_DownApp
                     lStatus.BeginInvoke(fb, lStatus, "开始解压");
                     try
                     {
-                        if (Directory.Exists(@"UserData\AppSetup\" + PubAppName))
+                        if (Directory.Exists(@"UserData/AppSetup/" + PubAppName))
                         {
-                            Directory.Delete(@"UserData\AppSetup\" + PubAppName, true);
+                            Directory.Delete(@"UserData/AppSetup/" + PubAppName, true);
                         }
 
-                        if (zc.UnZip(PubAppFileName, @"UserData\AppSetup\" + PubAppName, pb1))
+                        if (zc.UnZip(PubAppFileName, @"UserData/AppSetup/" + PubAppName, pb1))
                         {
                             string oldapkfile = PubAppFileName;
-                            DirectoryInfo TheFolder = new DirectoryInfo(@"UserData\AppSetup\" + PubAppName);
+                            DirectoryInfo TheFolder = new DirectoryInfo(@"UserData/AppSetup/" + PubAppName);
                             foreach (FileInfo NextFile in TheFolder.GetFiles())
                             {
                                 if (NextFile.Name.Remove(0, NextFile.Name.LastIndexOf(".") + 1) == "apk")
                                 {
-                                    File.Move(@"UserData\AppSetup\" + PubAppName + @"\" + NextFile.Name, @"UserData\AppSetup\" + PubAppName + @"\setup.apk");
-                                    PubAppFileName = @"UserData\AppSetup\" + PubAppName + @"\setup.apk";
+                                    File.Move(@"UserData/AppSetup/" + PubAppName + @"/" + NextFile.Name, @"UserData/AppSetup/" + PubAppName + @"/setup.apk");
+                                    PubAppFileName = @"UserData/AppSetup/" + PubAppName + @"/setup.apk";
                                 }
 
                                 if (NextFile.Name.Remove(0, NextFile.Name.LastIndexOf(".") + 1) == "cfg")
                                 {
-                                    File.Copy(@"UserData\AppSetup\" + PubAppName + @"\" + NextFile.Name, PublicMethod.GetDataPath() + @"UserData\InputMapper\\" + NextFile.Name, true);
+                                    File.Copy(@"UserData/AppSetup/" + PubAppName + @"/" + NextFile.Name, PublicMethod.GetDataPath() + @"UserData/InputMapper/" + NextFile.Name, true);
                                                          }
                                 if (NextFile.Name.Remove(0, NextFile.Name.LastIndexOf(".") + 1) == "txt")
                                 {
@@ -376,7 +376,7 @@ namespace GL_DownApp
                                     ConfigIniClass myConfig = new ConfigIniClass();
                                     if (myConfig.ReadValue("Show", "AppHelp") == "true")
                                     {
-                                        Process.Start("notepad.exe", "\"" + @"UserData\AppSetup\" + PubAppName + @"\" + NextFile.Name + "\"");
+                                        Process.Start("notepad.exe", "\"" + @"UserData/AppSetup/" + PubAppName + @"/" + NextFile.Name + "\"");
                                     }
                                 }
                             }
@@ -621,7 +621,7 @@ namespace GL_DownApp
 
         private void toolBuOpenTask_Click(object sender, EventArgs e)
         {
-            Process.Start("explorer.exe", @"UserData\AppSetup");
+            Process.Start("explorer.exe", @"UserData/AppSetup");
         }
 
 

@@ -156,7 +156,7 @@ namespace 给力助手升级程序
             progressBar_down.Visible = true;
             lab_prog.Visible = true;
             if (url != "")
-                DownloadFile(url, Environment.CurrentDirectory + "\\给力助手安装程序.exe", progressBar_down, lab_prog);
+                DownloadFile(url, Environment.CurrentDirectory + "/给力助手安装程序.exe", progressBar_down, lab_prog);
         }
 
         private void butNext_Click_1(object sender, EventArgs e)
