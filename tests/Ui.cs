@@ -139,12 +139,32 @@ namespace Tests
             return File.Exists(log) ? File.ReadAllText(log) : "";
         }
 
-        /// <summary>Lays the emulator stand-in out again (as the start step does).</summary>
+        /// <summary>
+        /// Lays the emulator stand-in out again (as the start step does), and drops what Mono's
+        /// registry keeps of it in this process, so that the new values are read.
+        /// </summary>
         protected static void InstallEmulator()
         {
             Process start = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs/start") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             start.StandardOutput.ReadToEnd();
             start.WaitForExit();
+            Type handler = typeof(Microsoft.Win32.Registry).Assembly.GetType("Microsoft.Win32.KeyHandler");
+            foreach (string name in new[] { "key_to_handler", "dir_to_handler" })
+            {
+                ((System.Collections.IDictionary)handler.GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            }
+        }
+
+        /// <summary>Whether a window shows the text (a label's or a button's).</summary>
+        protected static bool Shows(Form form, string text)
+        {
+            return form.Controls.Cast<Control>().Any(c => c.Text.Contains(text));
+        }
+
+        /// <summary>The newest open window of type T.</summary>
+        protected static T Opened<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
         }
     }
 }
