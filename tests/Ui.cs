@@ -29,7 +29,7 @@ namespace Tests
         /// Answer to each modal window: true presses its first button (or closes a window that has
         /// none), false closes it, null leaves it to what the function itself did.
         /// </summary>
-        protected Func<Form, bool?> Reply = form => true;
+        protected Func<Form, bool?> Reply = form => form is GL_PublicClass.ConnectDevices ? (bool?)null : true;
 
         static UiTest()
         {
