@@ -70,7 +70,9 @@ namespace Tests
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answered.Contains(f)).ToList())
                         {
                             answered.Add(f);
-                            Dialogs.Add(string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text).Where(t => t != "")));
+                            // Mono's MessageBox draws its text itself and keeps it in msgbox_text.
+                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            Dialogs.Add(string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { text == null ? "" : (string)text.GetValue(f) }).Where(t => t != "")));
                             Button first = f.Controls["bu_1"] as Button;
                             bool? answer = Reply(f);
                             if (answer == true && first != null && first.Visible) first.PerformClick();

@@ -81,7 +81,7 @@ namespace GeiLiTool
                     // Closing the mini window closes this form too, so the mini window never
                     // outlives the main one.
                     form.FormClosing += new FormClosingEventHandler(FormMin_FormClosing);
-                    closeform();
+                    this.BeginInvoke(new MethodInvoker(closeform));
                     break;
                 case "3":
                     buManageApp_Click(new object(), new EventArgs());
