@@ -83,6 +83,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Detection_shows_the_system_and_emulator_and_ends_conflicting_adb_helpers()
+        {
+            File.Copy("/bin/sleep", "/tmp/mzw_adb", true);
+            Process helper = Process.Start(new ProcessStartInfo("/tmp/mzw_adb", "60") { UseShellExecute = false });
+            StartEmulator();
+            Ui(() =>
+            {
+                Form detection = Field<Form>(Main(), "DeteForm");
+                Assert.True(Shows(detection, "你的操作系统为：未知"));
+                Assert.True(Shows(detection, "模拟器：已安装，版本 0.8.1.3011"));
+                Assert.True(Shows(detection, "运行状态：正在运行"));
+                Assert.True(Shows(detection, "发现其它手机助手的adb进程"));
+                Click(detection, "bu_killAdb");
+                Assert.True(Shows(detection, "没有冲突的adb进程"));
+                Assert.False(Field<Button>(detection, "bu_killAdb").Visible);
+            });
+            Assert.True(helper.WaitForExit(5000));
+        }
+
+        [Fact]
         public void State_follows_the_emulator_and_start_quit_and_restart_drive_it()
         {
             Ui(() =>
