@@ -17,7 +17,7 @@ namespace EXControls
             View = View.Details;
         }
 
-        /// <summary>Space kept between a hosted control and its cell's border.</summary>
+        /// <summary>Space kept between a hosted control (or an image) and its cell's left and right borders.</summary>
         public int ControlPadding { get; set; }
 
         /// <summary>Hosts the control in the cell of subItem; it is placed there as the list redraws.</summary>
@@ -50,10 +50,10 @@ namespace EXControls
             else if (images != null)
             {
                 e.DrawBackground();
-                int x = e.Bounds.X + ControlPadding, size = e.Bounds.Height - 2 * ControlPadding;
+                int x = e.Bounds.X + ControlPadding, size = e.Bounds.Height;
                 foreach (Image image in images.MyImages)
                 {
-                    e.Graphics.DrawImage(image, x, e.Bounds.Y + ControlPadding, size, size);
+                    e.Graphics.DrawImage(image, x, e.Bounds.Y, size, size);
                     x += size + ControlPadding;
                 }
             }
@@ -75,7 +75,7 @@ namespace EXControls
                     if (subItem != null && subItem.MyControl != null)
                     {
                         Rectangle cell = item.SubItems[i].Bounds;
-                        cell.Inflate(-ControlPadding, -ControlPadding);
+                        cell.Inflate(-ControlPadding, 0);
                         subItem.MyControl.Bounds = cell;
                         subItem.MyControl.Visible = true;
                         placed.Add(subItem.MyControl);
