@@ -81,6 +81,8 @@ namespace GeiLiTool
                     // Closing the mini window closes this form too, so the mini window never
                     // outlives the main one.
                     form.FormClosing += new FormClosingEventHandler(FormMin_FormClosing);
+                    // Hidden once Load has returned: Mono hangs recreating the window for
+                    // ShowInTaskbar while it is still being shown.
                     this.BeginInvoke(new MethodInvoker(closeform));
                     break;
                 case "3":
