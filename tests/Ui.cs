@@ -43,6 +43,7 @@ namespace Tests
         protected UiTest()
         {
             config = File.ReadAllText("UserData/Config.ini");
+            File.Delete(Environment.GetEnvironmentVariable("DESKTOP_LOG"));
             PropertyClass.AdbServerNo_OK = false;
             PropertyClass.TipMess = "";
         }
