@@ -204,7 +204,10 @@ namespace Tests
         {
             string data = Path.GetDirectoryName(regedit.Get_regedit(Android + @"\BlockDevice\1", "Path"));
             string moved = Path.Combine(Path.GetDirectoryName(data), "MovedSD");
+            // another file system than the emulator's data (a tmpfs), where the folders are copied
+            string other = Path.Combine(Directory.Exists("/dev/shm") ? "/dev/shm" : Path.GetTempPath(), "MovedSD");
             Directory.CreateDirectory(moved);
+            Directory.CreateDirectory(other);
             File.WriteAllText(data + "/SDCard.sparsefs/old.img", "old");
             Reply = f => !Shows(f, "现在启动");
             try
@@ -229,14 +232,23 @@ namespace Tests
                     Click(expand, "bu_Restore");
                     Assert.True(File.Exists(moved + "/SDCard.sparsefs/old.img"));
                     Assert.False(File.Exists(moved + "/SDCard.sparsefs/Map"));
+
+                    Call(Tool<MoveSD>(grid, "bu_moverSD"), "MoveTo", other);
+                    Assert.Equal("old", File.ReadAllText(other + "/SDCard.sparsefs/old.img"));
+                    Assert.True(Directory.Exists(other + "/Data.sparsefs"));
+                    Assert.False(Directory.Exists(moved + "/SDCard.sparsefs"));
+                    Assert.Equal(other + "/SDCard.sparsefs", regedit.Get_regedit(Android + @"\BlockDevice\2", "Path"));
+                    Assert.Equal(other, new ConfigIniClass().ReadValue("SDpath", "Path"));
                 });
                 Assert.Contains(Dialogs, d => d.Contains("扩展到4G"));
                 Assert.Contains(Dialogs, d => d.Contains("SD卡已经还原"));
+                Assert.DoesNotContain(Dialogs, d => d.Contains("移动SD卡出错"));
             }
             finally
             {
                 Directory.Delete(moved, true);
                 Directory.Delete(moved + "SDBackup-dranevo", true);
+                Directory.Delete(other, true);
             }
         }
 

@@ -70,8 +70,8 @@ namespace GL_SetSB.SetForms
             string oldPath = NowPath();
             try
             {
-                Directory.Move(oldPath + "/SDCard.sparsefs", newPath + "/SDCard.sparsefs");
-                Directory.Move(oldPath + "/Data.sparsefs", newPath + "/Data.sparsefs");
+                MoveFolder(oldPath + "/SDCard.sparsefs", newPath + "/SDCard.sparsefs");
+                MoveFolder(oldPath + "/Data.sparsefs", newPath + "/Data.sparsefs");
             }
             catch (Exception ex)
             {
@@ -83,6 +83,30 @@ namespace GL_SetSB.SetForms
             config.Write("SDpath", "Path", newPath);
             lab_path.Text = "SD卡当前位置：" + newPath;
             PublicMethod.Mess("", "", "SD卡已移动到" + newPath + "，重启模拟器后生效");
+        }
+
+        /// <summary>
+        /// 移动文件夹；不能直接移动时（如移到另一个盘）复制到新位置后删除原文件夹
+        /// </summary>
+        private static void MoveFolder(string from, string to)
+        {
+            try
+            {
+                Directory.Move(from, to);
+            }
+            catch (IOException)
+            {
+                foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
+                {
+                    Directory.CreateDirectory(to + dir.Substring(from.Length));
+                }
+                Directory.CreateDirectory(to);
+                foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+                {
+                    File.Copy(file, to + file.Substring(from.Length));
+                }
+                Directory.Delete(from, true);
+            }
         }
 
         private void InitializeComponent()
