@@ -108,9 +108,12 @@ namespace Tests
                 Thread.Sleep(1500);
                 Application.DoEvents();
                 Assert.Equal("等待下载", Status(view, "DemoZip").Text);
-                Call(view, "toolBuStopTask_Click", null, EventArgs.Empty);
+                // 继续 and at once 暂停 again, while the row still waits
+                Click(view, "toolBuGoTask");
+                Click(view, "toolBuStopTask");
                 Assert.Equal("暂停下载", Status(view, "DemoZip").Text);
                 Click(view, "toolBuGoTask");
+                Assert.Equal("等待下载", Status(view, "DemoZip").Text);
                 Pump(() => Status(view, "DemoZip").Text == "安装成功");
             });
         }

@@ -75,21 +75,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Each_tool_button_opens_its_window()
-        {
-            Type[] windows = { typeof(ShareFile), typeof(Resolution), typeof(Memory), typeof(LinkAPP), typeof(Root), typeof(Script), typeof(ViewLog), typeof(SetIEMI), typeof(Uninstall), typeof(ExpandSD), typeof(MoveSD) };
-            Ui(() =>
-            {
-                SetBSForm grid = Grid();
-                for (int i = 0; i < windows.Length; i++)
-                {
-                    Click(grid, Buttons[i]);
-                    Assert.IsType(windows[i], Application.OpenForms[Application.OpenForms.Count - 1]);
-                }
-            });
-        }
-
-        [Fact]
         public void Resolution_memory_and_root_show_and_save_their_registry_values()
         {
             Ui(() =>

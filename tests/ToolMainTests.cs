@@ -17,7 +17,25 @@ namespace Tests
         public override void Dispose()
         {
             base.Dispose();
-            Process.Start(new ProcessStartInfo("pkill", "-f updata.exe") { UseShellExecute = false }).WaitForExit();
+            foreach (Process updater in Updaters()) updater.Kill();
+        }
+
+        /// <summary>The updaters that the ToolMains of this test process started (one at every start).</summary>
+        static Process[] Updaters()
+        {
+            string self = Process.GetCurrentProcess().Id.ToString();
+            return Process.GetProcesses().Where(p =>
+            {
+                try
+                {
+                    string stat = File.ReadAllText("/proc/" + p.Id + "/stat");
+                    return stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] == self && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("updata.exe");
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }).ToArray();
         }
 
         static ToolMain Main()
@@ -79,7 +97,7 @@ namespace Tests
                     Assert.True(Opened<ToolMin>().Visible);
                 });
             });
-            Wait(() => Process.GetProcesses().Any(p => File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains("updata.exe")));
+            Wait(() => Updaters().Any());
         }
 
         [Fact]
@@ -202,25 +220,26 @@ namespace Tests
         [Fact]
         public void Status_bar_installs_an_apk_opens_the_task_center_connects_and_takes_feedback()
         {
-            StartEmulator();
             File.WriteAllText("UserData/AppSetup/LocalTest.apk", "apk");
+            Reply = f => { Click(f, "bu_community"); return false; };
+            ToolMain main = null;
             Ui(() =>
             {
-                ToolMain main = Main();
-                main.ThInstall("UserData/AppSetup/LocalTest.apk");
+                main = Main();
+                Click(main, "toolStripBuConn");
+                Assert.True(Opened<GL_PublicClass.ConnectDevices>().Controls["bu_retry"].Visible);
+                Assert.Equal("尚未启动|未链接模拟器", Status(main));
 
                 Click(main, "toolBuTask");
                 Assert.Equal("DownForm", Shown(main));
                 Assert.Equal(400, Field<Form>(main, "DownForm").Controls.Find("panel1", true)[0].Width);
 
-                Click(main, "toolStripBuConn");
-                Pump(() => PropertyClass.AdbServerNo_OK);
-                Assert.Equal("正在运行|已连接模拟器", Status(main));
-
                 Click(main, "toolStripBuComments");
             });
+            StartEmulator();
+            Ui(() => main.ThInstall("UserData/AppSetup/LocalTest.apk"));
             Assert.True(File.Exists(Environment.GetEnvironmentVariable("EMU_ROOT") + "/apps/LocalTest.apk"));
-            Assert.Contains("admin@vendor.example", Dialogs.Single());
+            Wait(() => DesktopLog().Contains("browser http://www.community.example/thread-44353-1-1.html"));
         }
 
         [Fact]

@@ -126,6 +126,8 @@ namespace Tests
         protected static void Click(object owner, string name)
         {
             object control = Field<object>(owner, name);
+            // Mono's PerformClick ignores Enabled: a test clicks only what a user could.
+            Assert.True(control is Button ? ((Button)control).Enabled : ((ToolStripItem)control).Enabled, name + " is disabled");
             if (control is Button) ((Button)control).PerformClick(); else ((ToolStripItem)control).PerformClick();
         }
 
