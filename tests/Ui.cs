@@ -52,8 +52,9 @@ namespace Tests
         {
             Ui(() => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); });
             File.WriteAllText("UserData/Config.ini", config);
-            PublicMethod.Kill_Process();
-            Wait(() => !PublicMethod.NO_OKrun() && PublicMethod.NO_OKrun_int() == 0);
+            // Ends the emulator until none of it is left: a process that is just starting, or one
+            // that ends while Kill_Process reads the list, can escape one call.
+            Wait(() => PublicMethod.Kill_Process() && PublicMethod.NO_OKrun_int() == 0);
         }
 
         /// <summary>Runs body on the UI thread with a timer that answers modal windows.</summary>
