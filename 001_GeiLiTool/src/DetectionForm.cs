@@ -69,40 +69,72 @@ namespace GL_Detection
 
         private void InitializeComponent()
         {
-            this.lab_system = new Label();
-            this.lab_install = new Label();
-            this.lab_run = new Label();
-            this.lab_adb = new Label();
-            this.bu_killAdb = new Button();
-            this.bu_check = new Button();
+            this.lab_system = new System.Windows.Forms.Label();
+            this.lab_install = new System.Windows.Forms.Label();
+            this.lab_run = new System.Windows.Forms.Label();
+            this.lab_adb = new System.Windows.Forms.Label();
+            this.bu_killAdb = new System.Windows.Forms.Button();
+            this.bu_check = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            Label[] labels = { lab_system, lab_install, lab_run, lab_adb };
-            for (int i = 0; i < labels.Length; i++)
-            {
-                labels[i].AutoSize = true;
-                labels[i].Font = new Font("微软雅黑", 11F);
-                labels[i].Location = new Point(200, 80 + i * 50);
-                labels[i].Name = "label" + i;
-                this.Controls.Add(labels[i]);
-            }
-            this.bu_killAdb.Location = new Point(560, 226);
+            // 
+            // lab_system
+            // 
+            this.lab_system.AutoSize = true;
+            this.lab_system.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_system.Location = new System.Drawing.Point(200, 80);
+            this.lab_system.Name = "lab_system";
+            // 
+            // lab_install
+            // 
+            this.lab_install.AutoSize = true;
+            this.lab_install.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_install.Location = new System.Drawing.Point(200, 130);
+            this.lab_install.Name = "lab_install";
+            // 
+            // lab_run
+            // 
+            this.lab_run.AutoSize = true;
+            this.lab_run.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_run.Location = new System.Drawing.Point(200, 180);
+            this.lab_run.Name = "lab_run";
+            // 
+            // lab_adb
+            // 
+            this.lab_adb.AutoSize = true;
+            this.lab_adb.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_adb.Location = new System.Drawing.Point(200, 230);
+            this.lab_adb.Name = "lab_adb";
+            // 
+            // bu_killAdb
+            // 
+            this.bu_killAdb.Location = new System.Drawing.Point(560, 226);
             this.bu_killAdb.Name = "bu_killAdb";
-            this.bu_killAdb.Size = new Size(120, 28);
+            this.bu_killAdb.Size = new System.Drawing.Size(120, 28);
             this.bu_killAdb.Text = "结束冲突进程";
             this.bu_killAdb.Visible = false;
-            this.bu_killAdb.Click += new EventHandler(this.bu_killAdb_Click);
-            this.bu_check.Location = new Point(200, 300);
+            this.bu_killAdb.Click += new System.EventHandler(this.bu_killAdb_Click);
+            // 
+            // bu_check
+            // 
+            this.bu_check.Location = new System.Drawing.Point(200, 300);
             this.bu_check.Name = "bu_check";
-            this.bu_check.Size = new Size(120, 32);
+            this.bu_check.Size = new System.Drawing.Size(120, 32);
             this.bu_check.Text = "重新检测";
-            this.bu_check.Click += new EventHandler(this.bu_check_Click);
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(910, 504);
+            this.bu_check.Click += new System.EventHandler(this.bu_check_Click);
+            // 
+            // DetectionForm
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(910, 504);
+            this.Controls.Add(this.lab_system);
+            this.Controls.Add(this.lab_install);
+            this.Controls.Add(this.lab_run);
+            this.Controls.Add(this.lab_adb);
             this.Controls.Add(this.bu_killAdb);
             this.Controls.Add(this.bu_check);
             this.Name = "DetectionForm";
             this.Text = "检测安装";
-            this.Load += new EventHandler(this.DetectionForm_Load);
+            this.Load += new System.EventHandler(this.DetectionForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

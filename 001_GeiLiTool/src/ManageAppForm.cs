@@ -53,25 +53,37 @@ namespace GL_ManageApp
 
         private void InitializeComponent()
         {
-            this.lst_app = new ListBox();
-            this.lab_status = new Label();
-            this.bu_uninstall = new Button();
+            this.lst_app = new System.Windows.Forms.ListBox();
+            this.lab_status = new System.Windows.Forms.Label();
+            this.bu_uninstall = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.lab_status.AutoSize = true;
-            this.lab_status.Font = new Font("微软雅黑", 10F);
-            this.lab_status.Location = new Point(30, 20);
-            this.lab_status.Name = "lab_status";
-            this.lst_app.Font = new Font("微软雅黑", 10F);
-            this.lst_app.Location = new Point(30, 55);
+            // 
+            // lst_app
+            // 
+            this.lst_app.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lst_app.Location = new System.Drawing.Point(30, 55);
             this.lst_app.Name = "lst_app";
-            this.lst_app.Size = new Size(600, 400);
-            this.bu_uninstall.Location = new Point(660, 55);
+            this.lst_app.Size = new System.Drawing.Size(600, 400);
+            // 
+            // lab_status
+            // 
+            this.lab_status.AutoSize = true;
+            this.lab_status.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_status.Location = new System.Drawing.Point(30, 20);
+            this.lab_status.Name = "lab_status";
+            // 
+            // bu_uninstall
+            // 
+            this.bu_uninstall.Location = new System.Drawing.Point(660, 55);
             this.bu_uninstall.Name = "bu_uninstall";
-            this.bu_uninstall.Size = new Size(120, 32);
+            this.bu_uninstall.Size = new System.Drawing.Size(120, 32);
             this.bu_uninstall.Text = "卸载应用";
-            this.bu_uninstall.Click += new EventHandler(this.bu_uninstall_Click);
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(910, 504);
+            this.bu_uninstall.Click += new System.EventHandler(this.bu_uninstall_Click);
+            // 
+            // ManageAppForm
+            // 
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(910, 504);
             this.Controls.Add(this.lab_status);
             this.Controls.Add(this.lst_app);
             this.Controls.Add(this.bu_uninstall);

@@ -54,29 +54,38 @@ namespace GL_PublicClass
 
         private void InitializeComponent()
         {
-            this.lab_status = new Label();
-            this.bu_retry = new Button();
+            this.lab_status = new System.Windows.Forms.Label();
+            this.bu_retry = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.lab_status.Font = new Font("微软雅黑", 10F);
-            this.lab_status.Location = new Point(20, 20);
+            // 
+            // lab_status
+            // 
+            this.lab_status.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_status.Location = new System.Drawing.Point(20, 20);
             this.lab_status.Name = "lab_status";
-            this.lab_status.Size = new Size(320, 60);
-            this.bu_retry.Location = new Point(260, 90);
+            this.lab_status.Size = new System.Drawing.Size(320, 60);
+            // 
+            // bu_retry
+            // 
+            this.bu_retry.Location = new System.Drawing.Point(260, 90);
             this.bu_retry.Name = "bu_retry";
-            this.bu_retry.Size = new Size(80, 28);
+            this.bu_retry.Size = new System.Drawing.Size(80, 28);
             this.bu_retry.Text = "重试";
             this.bu_retry.Visible = false;
-            this.bu_retry.Click += new EventHandler(this.bu_retry_Click);
-            this.ClientSize = new Size(360, 130);
+            this.bu_retry.Click += new System.EventHandler(this.bu_retry_Click);
+            // 
+            // ConnectDevices
+            // 
+            this.ClientSize = new System.Drawing.Size(360, 130);
             this.Controls.Add(this.lab_status);
             this.Controls.Add(this.bu_retry);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ConnectDevices";
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "链接模拟器";
-            this.Shown += new EventHandler(this.ConnectDevices_Shown);
+            this.Shown += new System.EventHandler(this.ConnectDevices_Shown);
             this.ResumeLayout(false);
         }
     }

@@ -9,8 +9,19 @@ namespace GL_PublicClass.SetForms
     {
         public PublicSetForm()
         {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // PublicSetForm
+            // 
             this.ClientSize = new System.Drawing.Size(690, 495);
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Name = "PublicSetForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.ResumeLayout(false);
         }
     }
 }

@@ -111,10 +111,13 @@ namespace GL_SetSB.SetForms
 
         private void InitializeComponent()
         {
-            this.label7 = new Label();
-            this.lab_path = new Label();
-            this.bu_move = new Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lab_path = new System.Windows.Forms.Label();
+            this.bu_move = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label7
+            // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -122,23 +125,33 @@ namespace GL_SetSB.SetForms
             this.label7.Location = new System.Drawing.Point(258, 70);
             this.label7.Name = "label7";
             this.label7.Text = "移动模拟器的SD卡";
+            // 
+            // lab_path
+            // 
             this.lab_path.AutoSize = true;
             this.lab_path.BackColor = System.Drawing.Color.Transparent;
+            this.lab_path.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lab_path.ForeColor = System.Drawing.Color.White;
             this.lab_path.Location = new System.Drawing.Point(196, 125);
             this.lab_path.Name = "lab_path";
+            // 
+            // bu_move
+            // 
             this.bu_move.Location = new System.Drawing.Point(259, 165);
             this.bu_move.Name = "bu_move";
             this.bu_move.Size = new System.Drawing.Size(160, 28);
             this.bu_move.Text = "选择新位置并移动";
-            this.bu_move.Click += new EventHandler(this.bu_move_Click);
+            this.bu_move.Click += new System.EventHandler(this.bu_move_Click);
+            // 
+            // MoveSD
+            // 
             this.BackgroundImage = global::GL_SetSB.Properties.Resources.cl_bg;
             this.Controls.Add(this.label7);
             this.Controls.Add(this.lab_path);
             this.Controls.Add(this.bu_move);
             this.Name = "MoveSD";
             this.Text = "移动SD卡";
-            this.Load += new EventHandler(this.MoveSD_Load);
+            this.Load += new System.EventHandler(this.MoveSD_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -45,13 +45,16 @@ namespace GL_SetSB.SetForms
 
         private void InitializeComponent()
         {
-            this.label7 = new Label();
-            this.lab_width = new Label();
-            this.lab_height = new Label();
-            this.text_width = new TextBox();
-            this.text_height = new TextBox();
-            this.bu_save = new Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lab_width = new System.Windows.Forms.Label();
+            this.lab_height = new System.Windows.Forms.Label();
+            this.text_width = new System.Windows.Forms.TextBox();
+            this.text_height = new System.Windows.Forms.TextBox();
+            this.bu_save = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label7
+            // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -59,27 +62,45 @@ namespace GL_SetSB.SetForms
             this.label7.Location = new System.Drawing.Point(258, 70);
             this.label7.Name = "label7";
             this.label7.Text = "修改模拟器分辨率";
+            // 
+            // lab_width
+            // 
             this.lab_width.AutoSize = true;
             this.lab_width.BackColor = System.Drawing.Color.Transparent;
             this.lab_width.ForeColor = System.Drawing.Color.White;
             this.lab_width.Location = new System.Drawing.Point(220, 125);
             this.lab_width.Name = "lab_width";
             this.lab_width.Text = "宽度";
-            this.text_width.Location = new System.Drawing.Point(270, 122);
-            this.text_width.Name = "text_width";
+            // 
+            // lab_height
+            // 
             this.lab_height.AutoSize = true;
             this.lab_height.BackColor = System.Drawing.Color.Transparent;
             this.lab_height.ForeColor = System.Drawing.Color.White;
             this.lab_height.Location = new System.Drawing.Point(220, 160);
             this.lab_height.Name = "lab_height";
             this.lab_height.Text = "高度";
+            // 
+            // text_width
+            // 
+            this.text_width.Location = new System.Drawing.Point(270, 122);
+            this.text_width.Name = "text_width";
+            // 
+            // text_height
+            // 
             this.text_height.Location = new System.Drawing.Point(270, 157);
             this.text_height.Name = "text_height";
+            // 
+            // bu_save
+            // 
             this.bu_save.Location = new System.Drawing.Point(270, 200);
             this.bu_save.Name = "bu_save";
             this.bu_save.Size = new System.Drawing.Size(120, 28);
             this.bu_save.Text = "保存分辨率";
-            this.bu_save.Click += new EventHandler(this.bu_save_Click);
+            this.bu_save.Click += new System.EventHandler(this.bu_save_Click);
+            // 
+            // Resolution
+            // 
             this.BackgroundImage = global::GL_SetSB.Properties.Resources.cl_bg;
             this.Controls.Add(this.label7);
             this.Controls.Add(this.lab_width);
@@ -89,7 +110,7 @@ namespace GL_SetSB.SetForms
             this.Controls.Add(this.bu_save);
             this.Name = "Resolution";
             this.Text = "修改分辨率";
-            this.Load += new EventHandler(this.Resolution_Load);
+            this.Load += new System.EventHandler(this.Resolution_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

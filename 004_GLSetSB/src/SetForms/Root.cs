@@ -41,10 +41,13 @@ namespace GL_SetSB.SetForms
 
         private void InitializeComponent()
         {
-            this.label7 = new Label();
-            this.checkBoxRoot = new CheckBox();
-            this.bu_save = new Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.checkBoxRoot = new System.Windows.Forms.CheckBox();
+            this.bu_save = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label7
+            // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -52,24 +55,33 @@ namespace GL_SetSB.SetForms
             this.label7.Location = new System.Drawing.Point(258, 70);
             this.label7.Name = "label7";
             this.label7.Text = "一键ROOT模拟器";
+            // 
+            // checkBoxRoot
+            // 
             this.checkBoxRoot.AutoSize = true;
             this.checkBoxRoot.BackColor = System.Drawing.Color.Transparent;
             this.checkBoxRoot.ForeColor = System.Drawing.Color.White;
             this.checkBoxRoot.Location = new System.Drawing.Point(259, 125);
             this.checkBoxRoot.Name = "checkBoxRoot";
             this.checkBoxRoot.Text = "开启ROOT权限";
+            // 
+            // bu_save
+            // 
             this.bu_save.Location = new System.Drawing.Point(259, 160);
             this.bu_save.Name = "bu_save";
             this.bu_save.Size = new System.Drawing.Size(160, 28);
             this.bu_save.Text = "保存";
-            this.bu_save.Click += new EventHandler(this.bu_save_Click);
+            this.bu_save.Click += new System.EventHandler(this.bu_save_Click);
+            // 
+            // Root
+            // 
             this.BackgroundImage = global::GL_SetSB.Properties.Resources.cl_bg;
             this.Controls.Add(this.label7);
             this.Controls.Add(this.checkBoxRoot);
             this.Controls.Add(this.bu_save);
             this.Name = "Root";
             this.Text = "一键ROOT";
-            this.Load += new EventHandler(this.Root_Load);
+            this.Load += new System.EventHandler(this.Root_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -48,10 +48,13 @@ namespace GL_SetSB.SetForms
 
         private void InitializeComponent()
         {
-            this.label7 = new Label();
-            this.lab_status = new Label();
-            this.bu_import = new Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lab_status = new System.Windows.Forms.Label();
+            this.bu_import = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label7
+            // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -59,16 +62,26 @@ namespace GL_SetSB.SetForms
             this.label7.Location = new System.Drawing.Point(258, 70);
             this.label7.Name = "label7";
             this.label7.Text = "导入重力感应脚本";
+            // 
+            // lab_status
+            // 
+            this.lab_status.AutoSize = true;
+            this.lab_status.BackColor = System.Drawing.Color.Transparent;
+            this.lab_status.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_status.ForeColor = System.Drawing.Color.White;
+            this.lab_status.Location = new System.Drawing.Point(196, 175);
+            this.lab_status.Name = "lab_status";
+            // 
+            // bu_import
+            // 
             this.bu_import.Location = new System.Drawing.Point(259, 125);
             this.bu_import.Name = "bu_import";
             this.bu_import.Size = new System.Drawing.Size(160, 28);
             this.bu_import.Text = "选择脚本文件(.cfg)";
-            this.bu_import.Click += new EventHandler(this.bu_import_Click);
-            this.lab_status.AutoSize = true;
-            this.lab_status.BackColor = System.Drawing.Color.Transparent;
-            this.lab_status.ForeColor = System.Drawing.Color.White;
-            this.lab_status.Location = new System.Drawing.Point(196, 175);
-            this.lab_status.Name = "lab_status";
+            this.bu_import.Click += new System.EventHandler(this.bu_import_Click);
+            // 
+            // Script
+            // 
             this.BackgroundImage = global::GL_SetSB.Properties.Resources.cl_bg;
             this.Controls.Add(this.label7);
             this.Controls.Add(this.bu_import);

@@ -21,6 +21,19 @@ namespace GL_SetSB.SetForms
 
         public SetFunction()
         {
+            // 复选框先于设计器的控件加入，Tab顺序与原来相同
+            this.checkBoxs = new CheckBox[tools.Length];
+            for (int i = 0; i < tools.Length; i++)
+            {
+                this.checkBoxs[i] = new CheckBox();
+                this.checkBoxs[i].AutoSize = true;
+                this.checkBoxs[i].BackColor = System.Drawing.Color.Transparent;
+                this.checkBoxs[i].ForeColor = System.Drawing.Color.White;
+                this.checkBoxs[i].Location = new System.Drawing.Point(160 + i % 3 * 130, 115 + i / 3 * 35);
+                this.checkBoxs[i].Name = "checkBox" + i;
+                this.checkBoxs[i].Text = tools[i];
+                this.Controls.Add(this.checkBoxs[i]);
+            }
             InitializeComponent();
         }
 
@@ -46,10 +59,12 @@ namespace GL_SetSB.SetForms
 
         private void InitializeComponent()
         {
-            this.label7 = new Label();
-            this.bu_save = new Button();
-            this.checkBoxs = new CheckBox[tools.Length];
+            this.label7 = new System.Windows.Forms.Label();
+            this.bu_save = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label7
+            // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -57,28 +72,23 @@ namespace GL_SetSB.SetForms
             this.label7.Location = new System.Drawing.Point(258, 70);
             this.label7.Name = "label7";
             this.label7.Text = "选择要显示的功能";
-            this.Controls.Add(this.label7);
-            for (int i = 0; i < tools.Length; i++)
-            {
-                this.checkBoxs[i] = new CheckBox();
-                this.checkBoxs[i].AutoSize = true;
-                this.checkBoxs[i].BackColor = System.Drawing.Color.Transparent;
-                this.checkBoxs[i].ForeColor = System.Drawing.Color.White;
-                this.checkBoxs[i].Location = new System.Drawing.Point(160 + i % 3 * 130, 115 + i / 3 * 35);
-                this.checkBoxs[i].Name = "checkBox" + i;
-                this.checkBoxs[i].Text = tools[i];
-                this.Controls.Add(this.checkBoxs[i]);
-            }
+            // 
+            // bu_save
+            // 
             this.bu_save.Location = new System.Drawing.Point(259, 270);
             this.bu_save.Name = "bu_save";
             this.bu_save.Size = new System.Drawing.Size(160, 28);
             this.bu_save.Text = "保存";
-            this.bu_save.Click += new EventHandler(this.bu_save_Click);
+            this.bu_save.Click += new System.EventHandler(this.bu_save_Click);
+            // 
+            // SetFunction
+            // 
             this.BackgroundImage = global::GL_SetSB.Properties.Resources.cl_bg;
+            this.Controls.Add(this.label7);
             this.Controls.Add(this.bu_save);
             this.Name = "SetFunction";
             this.Text = "添加更多功能";
-            this.Load += new EventHandler(this.SetFunction_Load);
+            this.Load += new System.EventHandler(this.SetFunction_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -37,10 +37,13 @@ namespace GL_SetSB.SetForms
 
         private void InitializeComponent()
         {
-            this.label7 = new Label();
-            this.lab_status = new Label();
-            this.bu_uninstall = new Button();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lab_status = new System.Windows.Forms.Label();
+            this.bu_uninstall = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label7
+            // 
             this.label7.AutoSize = true;
             this.label7.BackColor = System.Drawing.Color.Transparent;
             this.label7.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -48,16 +51,26 @@ namespace GL_SetSB.SetForms
             this.label7.Location = new System.Drawing.Point(258, 70);
             this.label7.Name = "label7";
             this.label7.Text = "一键卸载模拟器";
+            // 
+            // lab_status
+            // 
+            this.lab_status.AutoSize = true;
+            this.lab_status.BackColor = System.Drawing.Color.Transparent;
+            this.lab_status.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_status.ForeColor = System.Drawing.Color.White;
+            this.lab_status.Location = new System.Drawing.Point(259, 175);
+            this.lab_status.Name = "lab_status";
+            // 
+            // bu_uninstall
+            // 
             this.bu_uninstall.Location = new System.Drawing.Point(259, 125);
             this.bu_uninstall.Name = "bu_uninstall";
             this.bu_uninstall.Size = new System.Drawing.Size(160, 28);
             this.bu_uninstall.Text = "卸载模拟器";
-            this.bu_uninstall.Click += new EventHandler(this.bu_uninstall_Click);
-            this.lab_status.AutoSize = true;
-            this.lab_status.BackColor = System.Drawing.Color.Transparent;
-            this.lab_status.ForeColor = System.Drawing.Color.White;
-            this.lab_status.Location = new System.Drawing.Point(259, 175);
-            this.lab_status.Name = "lab_status";
+            this.bu_uninstall.Click += new System.EventHandler(this.bu_uninstall_Click);
+            // 
+            // Uninstall
+            // 
             this.BackgroundImage = global::GL_SetSB.Properties.Resources.cl_bg;
             this.Controls.Add(this.label7);
             this.Controls.Add(this.bu_uninstall);
