@@ -104,7 +104,7 @@ namespace 给力助手升级程序
                 HttpWebRequest Myrq = (HttpWebRequest)HttpWebRequest.Create(URL);
                 HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
-                if (prog != null)
+                if (prog != null && totalBytes > 0)
                 {
                     prog.Maximum = (int)totalBytes;
                 }
@@ -118,7 +118,7 @@ namespace 给力助手升级程序
                     totalDownloadedByte = osize + totalDownloadedByte;
                     Application.DoEvents();
                     so.Write(by, 0, osize);
-                    if (prog != null)
+                    if (prog != null && totalBytes > 0)
                     {
                         prog.Value = (int)totalDownloadedByte;
                     }
@@ -155,8 +155,16 @@ namespace 给力助手升级程序
         {
             progressBar_down.Visible = true;
             lab_prog.Visible = true;
-            if (url != "")
-                DownloadFile(url, Environment.CurrentDirectory + "/给力助手安装程序.exe", progressBar_down, lab_prog);
+            butNow.Enabled = false;
+            try
+            {
+                if (url != "")
+                    DownloadFile(url, Environment.CurrentDirectory + "/给力助手安装程序.exe", progressBar_down, lab_prog);
+            }
+            finally
+            {
+                butNow.Enabled = true;
+            }
         }
 
         private void butNext_Click_1(object sender, EventArgs e)
