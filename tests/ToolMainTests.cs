@@ -133,10 +133,16 @@ namespace Tests
                 PropertyClass.AdbServerNo_OK = true;
                 Assert.Equal("正在运行|已连接模拟器", Status(main));
 
+                // An emulator slow to exit: an ended HD-Frontend stays listed until its parent ends 4 s later.
                 int frontend = Process.GetProcessesByName("HD-Frontend").Single().Id;
+                Process.Start(new ProcessStartInfo("sh", "-c \"$0 0 & exec sleep 4\" " + new RegeditClass().Get_regedit(@"SOFTWARE\BlueStacks", "InstallDir") + "HD-Frontend") { UseShellExecute = false });
+                Pump(() => Process.GetProcessesByName("HD-Frontend").Length == 2);
+                int slow = Process.GetProcessesByName("HD-Frontend").Single(p => p.Id != frontend).Id;
+                Stopwatch restart = Stopwatch.StartNew();
                 Click(main, "bu_Restart");
-                Pump(() => PublicMethod.NO_OKrun());
-                Assert.NotEqual(frontend, Process.GetProcessesByName("HD-Frontend").Single().Id);
+                Assert.True(restart.Elapsed.TotalSeconds < 2, "the window waited for the emulator to exit");
+                Pump(() => Process.GetProcessesByName("HD-Frontend").Any(p => p.Id != frontend && p.Id != slow));
+                Assert.Single(Process.GetProcessesByName("HD-Frontend"));
 
                 Process.GetProcessesByName("HD-Frontend").Single().Kill();
                 Pump(() => PublicMethod.NO_OKrun_int() == 2);

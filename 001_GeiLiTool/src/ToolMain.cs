@@ -309,6 +309,7 @@ namespace GeiLiTool
         {
             // Environment.Exit ends the process at once, without raising FormClosing. The tray
             // menu's exit at 457 goes through the normal Close path instead.
+            notifyIcon.Dispose();
             Environment.Exit(0);
         }
         #endregion
@@ -319,15 +320,15 @@ namespace GeiLiTool
             GL_PublicClass.ItemClass.PublicMethod.StartBS();
         }
 
+        bool restart = false;
         /// <summary>
-        /// process_status returns true for both "running" (1) and "background" (2). The wait
-        /// therefore lasts until the status reads 0 or an unknown code, polling every 200 ms.
+        /// process_status returns true for both "running" (1) and "background" (2). The status
+        /// timer therefore starts the emulator again once the status reads 0 or an unknown code.
         /// </summary>
         private void bu_Restart_Click(object sender, EventArgs e)
         {
            this.bu_Quit_Click(new object(), new EventArgs());
-           while (process_status()) { System.Threading.Thread.Sleep(200); }
-           this.bu_Start_Click(new object(), new EventArgs());
+           restart = true;
         }
 
         private void bu_Quit_Click(object sender, EventArgs e)
@@ -371,7 +372,11 @@ namespace GeiLiTool
         private void timer_Status_Tick(object sender, EventArgs e)
         {
            
-            process_status();
+            if (!process_status() && restart)
+            {
+                restart = false;
+                this.bu_Start_Click(new object(), new EventArgs());
+            }
             // process_status may already have cleared the flag, so "connected" is shown only when
             // the flag is still true after it, which is the case for code 1 or an unknown code.
             if (GL_PublicClass.ItemClass.PropertyClass.AdbServerNo_OK)
@@ -429,7 +434,7 @@ namespace GeiLiTool
             GL_PublicClass.ItemClass.AdbRun adbR = new GL_PublicClass.ItemClass.AdbRun();
             if (adbR.AdbInstallAppCommand((string)path) == "false")
             {
-                System.Diagnostics.Process.Start(GL_PublicClass.ItemClass.PublicMethod.GetSetupPath() + "HD-ApkHandler.exe", (string)path);
+                System.Diagnostics.Process.Start(GL_PublicClass.ItemClass.PublicMethod.GetSetupPath() + "HD-ApkHandler.exe", "\"" + (string)path + "\"");
             }
             else
             {
