@@ -74,6 +74,48 @@ namespace Tests
             Wait(() => DesktopLog().Contains("notepad.exe UserData/AppSetup/DemoZip/DemoZip.txt"));
         }
 
+        /// <summary>Writes the task file with tasks queued earlier, each with its icon.</summary>
+        static void Queue(params string[] files)
+        {
+            string tasks = "";
+            foreach (string file in files)
+            {
+                string app = Path.GetFileNameWithoutExtension(file);
+                if (app != "Broken") File.Copy(Path.Combine(Root, "Resources/blank.png"), "UserData/My App/" + app + ".png", true);
+                tasks += "<Task2 AppName=\"" + app + "\"><URL>" + Store + file + "</URL><imgPath>UserData/My App/" + app + ".png</imgPath><AppName>" + app + "</AppName><Status>等待下载</Status></Task2>";
+            }
+            File.WriteAllText("UserData/Task/Cache.xml", "<Task>" + tasks + "</Task>");
+        }
+
+        [Fact]
+        public void Queued_tasks_load_together_and_each_gets_its_own_app()
+        {
+            PropertyClass.AdbServerNo_OK = true;
+            Queue("DemoApk.apk", "DemoZip.zip");
+            Ui(() =>
+            {
+                DownAppForm view = View();
+                Add(view, "DemoApk", "apk");
+                Pump(() => Status(view, "DemoApk").Text == "安装成功" && Status(view, "DemoZip").Text == "安装成功");
+            });
+            Assert.Equal("DemoApk placeholder apk\n", File.ReadAllText(apps + "DemoApk.apk"));
+            Assert.Equal("DemoZip placeholder apk\n", File.ReadAllText(apps + "setup.apk"));
+        }
+
+        [Fact]
+        public void A_queued_task_with_an_unreadable_icon_keeps_the_task_file()
+        {
+            PropertyClass.AdbServerNo_OK = true;
+            Queue("Broken.apk");
+            File.WriteAllText("UserData/My App/Broken.png", "not an image");
+            Ui(() => Add(View(), "DemoApk", "apk"));
+            Assert.Contains("读取任务文件出错", Dialogs.Single());
+            string tasks = File.ReadAllText("UserData/Task/Cache.xml");
+            Assert.Contains("Broken", tasks);
+            Assert.Contains("DemoApk", tasks);
+            File.Delete("UserData/My App/Broken.png");
+        }
+
         [Fact]
         public void A_task_is_added_once_and_only_with_plain_file_names()
         {

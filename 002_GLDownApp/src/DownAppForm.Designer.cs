@@ -49,6 +49,8 @@ namespace GL_DownApp
         private bool thre = false;
         private bool threInstall = false;
         private bool threPause = false;
+        private object threLock = new object();
+        private object threInstallLock = new object();
         private string oldUrl = "";
 
 
@@ -80,6 +82,7 @@ namespace GL_DownApp
 
         private void AddXmlNode(string imgUrl, string Url, string AppName)
         {
+            bool taskFileRead = false;
             try
             {
                 if (lstv.Items.Count > 0)
@@ -100,6 +103,7 @@ namespace GL_DownApp
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(xmlPath);
                 XmlNodeList nodeList = xmlDoc.SelectSingleNode("Task").ChildNodes;
+                taskFileRead = true;
 
                 foreach (XmlNode xn in nodeList)//遍历节点
                 {
@@ -168,14 +172,17 @@ namespace GL_DownApp
             }
             catch (Exception)
             {
-                FileStream xmlfile = File.Create(xmlPath);
-                xmlfile.Close();
+                if (!taskFileRead)
+                {
+                    FileStream xmlfile = File.Create(xmlPath);
+                    xmlfile.Close();
 
-                //设定xml文件内容的编码  
-                StreamWriter sw = new StreamWriter(xmlPath);
-                string mystring = "<?xml version=\"1.0\" encoding=\"gb2312\"?>\r\n<Task>\r\n</Task>";
-                sw.Write(mystring);
-                sw.Close();
+                    //设定xml文件内容的编码  
+                    StreamWriter sw = new StreamWriter(xmlPath);
+                    string mystring = "<?xml version=\"1.0\" encoding=\"gb2312\"?>\r\n<Task>\r\n</Task>";
+                    sw.Write(mystring);
+                    sw.Close();
+                }
 
                 MessageBox.Show("读取任务文件出错，请重启给力助手再试");
             }
@@ -279,7 +286,7 @@ namespace GL_DownApp
 
                         Thread procesthread = new Thread(new ParameterizedThreadStart(this.UpdateProgressBarMethod));
                         procesthread.IsBackground = true;
-                        procesthread.Start(temp_pb);
+                        procesthread.Start(new Object[] { temp_pb, PubAppFileName, PubAppName, PubDownUrl });
 
                         lStatus.Text = "等待下载";
                     }
@@ -314,17 +321,21 @@ namespace GL_DownApp
 
         }
 
-        private void UpdateProgressBarMethod(Object pb)
+        private void UpdateProgressBarMethod(Object ob)
         {
-            string PubAppFileName = this.PubAppFileName;
-            string PubAppName = this.PubAppName;
-            string PubDownUrl = this.PubDownUrl;
+            Object pb = (ob as object[]).GetValue(0);
+            string PubAppFileName = (string)(ob as object[]).GetValue(1);
+            string PubAppName = (string)(ob as object[]).GetValue(2);
+            string PubDownUrl = (string)(ob as object[]).GetValue(3);
 
-            while (thre)
+            lock (threLock)
             {
-                Thread.Sleep(500);
+                while (thre)
+                {
+                    Thread.Sleep(500);
+                }
+                thre = true;
             }
-            thre = true;
             ProgressBar pb1 = (ProgressBar)pb;
 
             if (pb1.Value == pb1.Maximum)
@@ -334,7 +345,7 @@ namespace GL_DownApp
 
             HttpDownLoad downFile = new HttpDownLoad();
 
-            PropertyClass.TipMess = "开始下载" + this.PubAppName;
+            PropertyClass.TipMess = "开始下载" + PubAppName;
             bool kk = downFile.httpDownFile(PubDownUrl, PubAppFileName, pb1, lStatus);
 
             //解压或拷贝目录并安装
@@ -394,7 +405,7 @@ namespace GL_DownApp
 
 
             //安装apk
-                Object[] pvalue2 = new Object[2] { pb, PubAppFileName };
+                Object[] pvalue2 = new Object[3] { pb, PubAppFileName, PubAppName };
                 Thread thInstall = new Thread(new ParameterizedThreadStart(this.installApp));
                 thInstall.IsBackground = true;
                 thInstall.Start(pvalue2);
@@ -412,30 +423,34 @@ namespace GL_DownApp
         {
             string apkPath = (string)(ob as object[]).GetValue(1);
             ProgressBar pb1 = (ProgressBar)(ob as object[]).GetValue(0);
+            string PubAppName = (string)(ob as object[]).GetValue(2);
 
             ListViewItem lItem = (ListViewItem)pb1.Tag;
             Label lStatus = (Label)((EXControlListViewSubItem)lItem.SubItems[3]).MyControl;
             del_do_changetxt fb = new del_do_changetxt(ChangeTextMethod);
 
-            while (threInstall)
+            lock (threInstallLock)
             {
-                Thread.Sleep(500);
+                while (threInstall)
+                {
+                    Thread.Sleep(500);
+                }
+                threInstall = true;
             }
-            threInstall = true;
 
             lStatus.BeginInvoke(fb, lStatus, "正在安装");
             PropertyClass.TipMess =PubAppName + "开始安装";
             AdbRun adbR = new AdbRun();
             string rstr = adbR.AdbInstallAppCommand(apkPath);
 
-            if (rstr.IndexOf("Success") > 0 || rstr.IndexOf("INSTALL_FAILED_ALREADY_EXISTS") > 0)
+            if (rstr.IndexOf("Success") >= 0 || rstr.IndexOf("INSTALL_FAILED_ALREADY_EXISTS") >= 0)
             {
                 lStatus.BeginInvoke(fb, lStatus, "安装成功");
                 PropertyClass.TipMess = PubAppName + "安装成功";
             }
             else
             {
-                if (rstr.IndexOf("INSTALL_FAILED_INSUFFICIENT_STORAGE") > 0)
+                if (rstr.IndexOf("INSTALL_FAILED_INSUFFICIENT_STORAGE") >= 0)
                 {
                     lStatus.BeginInvoke(fb, lStatus, "再次尝试安装");
 
@@ -663,7 +678,7 @@ namespace GL_DownApp
 
         private void webBrowser1_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
-            string url0 = webBrowserDownApp.Url.ToString();
+            string url0 = e.Url.ToString();
             if (url0.EndsWith("apk") || url0.EndsWith("zip"))
                 e.Cancel = true;
         }
