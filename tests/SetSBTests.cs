@@ -217,6 +217,8 @@ namespace Tests
                     Click(expand, "bu_Restore");
                     Assert.True(File.Exists(moved + "/SDCard.sparsefs/old.img"));
                     Assert.False(File.Exists(moved + "/SDCard.sparsefs/Map"));
+                    Click(expand, "bu_Restore");
+                    Assert.True(File.Exists(moved + "/SDCard.sparsefs/old.img"));
 
                     Call(Tool<MoveSD>(grid, "bu_moverSD"), "MoveTo", other);
                     Assert.Equal("old", File.ReadAllText(other + "/SDCard.sparsefs/old.img"));
@@ -227,6 +229,7 @@ namespace Tests
                 });
                 Assert.Contains(Dialogs, d => d.Contains("扩展到4G"));
                 Assert.Contains(Dialogs, d => d.Contains("SD卡已经还原"));
+                Assert.Contains(Dialogs, d => d.Contains("你没有备份过SD卡"));
                 Assert.DoesNotContain(Dialogs, d => d.Contains("移动SD卡出错"));
             }
             finally

@@ -631,11 +631,11 @@ namespace GL_PublicClass.ItemClass
         public static string GetSetupPath()
         {
             String SetupPath = "";
-            if (IntPtr.Size == 8)
+            if (Environment.Is64BitOperatingSystem)
             {
                 SetupPath = @"C:\Program Files (x86)\BlueStacks\";
             }
-            else if (IntPtr.Size == 4)
+            else
             {
                 SetupPath = @"C:\Program Files\BlueStacks\";
             }

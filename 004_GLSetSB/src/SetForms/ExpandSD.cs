@@ -213,6 +213,7 @@ namespace GL_SetSB.SetForms
                         }
                         System.IO.Directory.Move(backupPath + "\\Data.sparsefs", path + "\\Data.sparsefs");
                     }
+                    config.Write("SDpath", "Backup", "");
                     if (GL_PublicClass.ItemClass.PublicMethod.Mess("现在启动", "取消", "你的SD卡已经还原，重启模拟器后生效，是否现在启动模拟器？"))
                     {
                         GL_PublicClass.ItemClass.PublicMethod.StartBS();

@@ -38,11 +38,11 @@ namespace GL_SetSB.SetForms
         /// <param name="e"></param>
         private void LinkAPP_Load(object sender, EventArgs e)
         {
-            if (IntPtr.Size == 8)
+            if (Environment.Is64BitOperatingSystem)
             {
                 path = "C:\\Program Files (x86)\\BlueStacks\\";
             }
-            else if (IntPtr.Size == 4)
+            else
             {
                 path = "C:\\Program Files\\BlueStacks\\";
             }

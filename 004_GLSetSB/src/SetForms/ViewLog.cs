@@ -109,9 +109,10 @@ namespace GL_SetSB.SetForms
             else
             {
 
-                // Hidden first so a link from an earlier run does not linger when the file cannot
-                // be read.
+                // Hidden and cleared first so a link from an earlier run does not linger when the
+                // file cannot be read.
                 lab_FangFa.Visible = false;
+                FangFaURL = "";
                 try
                 {
                     // ReadLine drops line endings; the whole file is buffered before scanning.
@@ -126,7 +127,7 @@ namespace GL_SetSB.SetForms
 
                     foreach (string str in array)
                     {
-                        if (str.IndexOf("GL_VERSION") > 0)
+                        if (str.IndexOf("GL_VERSION") >= 0)
                         {
                             // Takes the single character 12 positions past the start of
                             // "GL_VERSION", e.g. "GL_VERSION: 1.1" gives "1". A major version
@@ -135,11 +136,11 @@ namespace GL_SetSB.SetForms
                             if (Convert.ToInt32(str.Substring(str.IndexOf("GL_VERSION") + 12, 1)) < 2)
                             {
                                 lab_FangFa.Visible = true;
+                                lab_FangFa.Text = "已找到答案，点此查看解决方法";
                                 FangFaURL = "http://www.community.example/thread-44355-1-1.html";
                                 
                             }
-                            // Only the first line containing "GL_VERSION" is checked. IndexOf > 0
-                            // skips a match at column 0.
+                            // Only the first line containing "GL_VERSION" is checked.
                             break;
                         }
                     }
@@ -148,8 +149,6 @@ namespace GL_SetSB.SetForms
                 {
                     GL_PublicClass.ItemClass.PublicMethod.Mess("", "", "你输入的文件不存在，请再检查一下。");
                 }
-                // FangFaURL is never reset, so after one match later runs keep the earlier URL and
-                // skip this fallback.
                 if (FangFaURL == "")
                 {
                     FangFaURL = "http://www.community.example/thread-44353-1-1.html";
