@@ -53,6 +53,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Zip_takes_a_file_that_is_open_for_reading_and_UnZip_gives_it_back()
+        {
+            File.WriteAllText("Tool-zip.txt", "zip me");
+            using (new FileStream("Tool-zip.txt", FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                new ZipClass().Zip(new[] { "Tool-zip.txt" }, "Tool-zip.zip");
+            }
+            Assert.True(new ZipClass().UnZip("Tool-zip.zip", "Tool-unzip", new ProgressBar()));
+            Assert.Equal("zip me", File.ReadAllText("Tool-unzip/Tool-zip.txt"));
+            Directory.Delete("Tool-unzip", true);
+            File.Delete("Tool-zip.zip");
+        }
+
+        [Fact]
         public void Adb_gives_false_when_the_emulator_adb_cannot_start()
         {
             RegeditClass regedit = new RegeditClass();

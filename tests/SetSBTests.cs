@@ -154,7 +154,7 @@ namespace Tests
             });
             using (RegistryKey command = Registry.ClassesRoot.OpenSubKey(@".apk\shell\Open\Command"))
             {
-                Assert.Contains("HD-ApkHandler.exe", command.GetValue("").ToString());
+                Assert.Matches("^\"[^\"]+HD-ApkHandler.exe\" \"%1\"$", command.GetValue("").ToString());
             }
         }
 

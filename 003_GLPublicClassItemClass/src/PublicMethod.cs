@@ -213,7 +213,7 @@ namespace GL_PublicClass.ItemClass
                 HttpWebRequest Myrq = (HttpWebRequest)HttpWebRequest.Create(URL);
                 HttpWebResponse myrp = (HttpWebResponse)Myrq.GetResponse();
                 long totalBytes = myrp.ContentLength;
-                if (prog != null)
+                if (prog != null && totalBytes > 0)
                 {
                     prog.Maximum = (int)totalBytes;
                 }
@@ -227,7 +227,7 @@ namespace GL_PublicClass.ItemClass
                     totalDownloadedByte = osize + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
                     so.Write(by, 0, osize);
-                    if (prog != null)
+                    if (prog != null && totalBytes > 0)
                     {
                         prog.Value = (int)totalDownloadedByte;
                     }
@@ -298,7 +298,7 @@ namespace GL_PublicClass.ItemClass
                 RegistryKey WordType = root.OpenSubKey(TypeName, true);
                 WordType.SetValue("", TypeName);
                 WordType.CreateSubKey("DefaultIcon").SetValue("", IconPath);
-                WordType.CreateSubKey(@"shell\Open\Command").SetValue("", "\"" + AppPath + "\"\" %1\"");
+                WordType.CreateSubKey(@"shell\Open\Command").SetValue("", "\"" + AppPath + "\" \"%1\"");
                 WordType.Close();
                 root.Close();
                 SHChangeNotify(0x08000000, 0x0000, IntPtr.Zero, IntPtr.Zero);
@@ -361,10 +361,10 @@ namespace GL_PublicClass.ItemClass
 
                     foreach (String s in al)
                     {
-                        if (s.IndexOf(start) >= 0 && s.IndexOf(end) > 0)
+                        if (s.IndexOf(start) >= 0 && s.IndexOf(end, s.IndexOf(start) + start.Length) > 0)
                         {
                             int inttmp = s.IndexOf(start) + start.Length;
-                            int endtmp = s.IndexOf(end);
+                            int endtmp = s.IndexOf(end, inttmp);
                             return s.Substring(inttmp, endtmp - inttmp);
                         }
                     }
@@ -444,7 +444,7 @@ namespace GL_PublicClass.ItemClass
             }
             RegistryKey local = Registry.LocalMachine;
             //打开子项
-            RegistryKey childKey = local.OpenSubKey(path, true);
+            RegistryKey childKey = local.OpenSubKey(path);
             foreach (string subKeyName in childKey.GetSubKeyNames())
             {
                 RegistryKey keyGuid = childKey.OpenSubKey(subKeyName);

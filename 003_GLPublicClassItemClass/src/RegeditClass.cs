@@ -53,9 +53,8 @@ namespace GL_PublicClass.ItemClass
             string return_value = "";
             try
             {
-                RegistryKey key = Registry.LocalMachine.OpenSubKey(subkey);
-                return_value = key.GetValue(value).ToString();
-                key.Close();
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(subkey))
+                    return_value = key.GetValue(value).ToString();
             }
             catch (Exception)
             {
@@ -90,6 +89,7 @@ namespace GL_PublicClass.ItemClass
                             Del_regedit(subkey + @"\" + name, "");
                             key1.DeleteSubKey(name);
                         }
+                        key1.Close();
                     }
                     catch
                     {
@@ -138,6 +138,7 @@ namespace GL_PublicClass.ItemClass
                 DeleteRegistry(path + @"\" + strKeyName, writer);
                 rkParent.DeleteSubKey(strKeyName);
             }
+            rkParent.Close();
         }
         private void DeleteRegistry2(string path)
         {
@@ -159,6 +160,7 @@ namespace GL_PublicClass.ItemClass
                 DeleteRegistry2(path + @"\" + strKeyName);
                 rkParent.DeleteSubKey(strKeyName);
             }
+            rkParent.Close();
         }
         #endregion
     }

@@ -20,7 +20,7 @@ namespace GL_PublicClass.ItemClass
             {
                 foreach (string fileToZip in fileToZips)
                 {
-                    using (FileStream fs = new FileStream(fileToZip, FileMode.Open, FileAccess.ReadWrite))
+                    using (FileStream fs = new FileStream(fileToZip, FileMode.Open, FileAccess.Read))
                     {
                         byte[] buffer = new byte[fs.Length];
                         fs.Read(buffer, 0, buffer.Length);
@@ -48,8 +48,7 @@ namespace GL_PublicClass.ItemClass
                     foreach (ZipEntry e in zip)
                     {
                         e.Extract(UnPath);
-                        bar.Step = k;
-                        bar.PerformStep();
+                        bar.Value = k;
                         k++;
                     }
                 }
