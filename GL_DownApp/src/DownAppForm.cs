@@ -39,8 +39,6 @@ namespace GL_DownApp
             base.Dispose(disposing);
         }
 
-        #region Windows Form Designer generated code
-
         private string PubDownUrl = "";
         private string PubAppFileName = "";
         private string PubAppName = "";
@@ -691,7 +689,7 @@ namespace GL_DownApp
 
         void Document_MouseUp(object sender, HtmlElementEventArgs e)
         {
-            string url = webBrowserDownApp.Document.ActiveElement.GetAttribute("url"); ;
+            string url = webBrowserDownApp.Document.ActiveElement.GetAttribute("url");
             if (url == this.oldUrl) return;
             //判断当前的Url是否为列表或首页
             if (url == "")
@@ -722,6 +720,8 @@ namespace GL_DownApp
         }
 
 
+
+        #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {
