@@ -669,12 +669,12 @@ namespace GL_DownApp
             }
         }
 
-        private void webBrowser1_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
+        private void webBrowserDownApp_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
         }
 
-        private void webBrowser1_Navigating(object sender, WebBrowserNavigatingEventArgs e)
+        private void webBrowserDownApp_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
             string url0 = e.Url.ToString();
             if (url0.EndsWith("apk") || url0.EndsWith("zip"))
@@ -828,8 +828,8 @@ namespace GL_DownApp
             this.webBrowserDownApp.TabIndex = 0;
             this.webBrowserDownApp.WebBrowserShortcutsEnabled = false;
             this.webBrowserDownApp.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowserDownApp_DocumentCompleted);
-            this.webBrowserDownApp.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.webBrowser1_Navigating);
-            this.webBrowserDownApp.NewWindow += new System.ComponentModel.CancelEventHandler(this.webBrowser1_NewWindow);
+            this.webBrowserDownApp.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.webBrowserDownApp_Navigating);
+            this.webBrowserDownApp.NewWindow += new System.ComponentModel.CancelEventHandler(this.webBrowserDownApp_NewWindow);
             this.webBrowserDownApp.ProgressChanged += new System.Windows.Forms.WebBrowserProgressChangedEventHandler(this.webBrowserDownApp_ProgressChanged);
             // 
             // splitter1
