@@ -15,7 +15,7 @@ namespace Tests
     public class SetSBTests : UiTest
     {
         const string Android = @"SOFTWARE\BlueStacks\Guests\Android";
-        static readonly string[] Buttons = { "bu_sharefile", "bu_resolution", "bu_memory", "bu_linkAPP", "bu_Root", "bu_script", "bu_viewLog", "bu_setIEMI", "bu_uninstall", "button8", "bu_moverSD", "bu_Add" };
+        static readonly string[] Buttons = { "bu_sharefile", "bu_resolution", "bu_memory", "bu_linkAPP", "bu_Root", "bu_script", "bu_viewLog", "bu_setIEMI", "bu_uninstall", "bu_expandSD", "bu_moverSD", "bu_Add" };
         readonly RegeditClass regedit = new RegeditClass();
 
         public override void Dispose()
@@ -206,7 +206,7 @@ namespace Tests
                     Assert.Equal(moved + "/SDCard.sparsefs", regedit.Get_regedit(Android + @"\BlockDevice\2", "Path"));
                     Assert.Equal(moved, new ConfigIniClass().ReadValue("SDpath", "Path"));
 
-                    ExpandSD expand = Tool<ExpandSD>(grid, "button8");
+                    ExpandSD expand = Tool<ExpandSD>(grid, "bu_expandSD");
                     Click(expand, "bu_4G");
                     Assert.Equal("SD image 4 (placeholder)\n", File.ReadAllText(moved + "/SDCard.sparsefs/Map"));
                     Assert.Equal("SD image data (placeholder)\n", File.ReadAllText(moved + "/Data.sparsefs/Map"));

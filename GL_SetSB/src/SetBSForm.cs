@@ -16,7 +16,7 @@ namespace GL_SetSB
 
         private System.Windows.Forms.Button bu_moverSD;
 
-        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.Button bu_expandSD;
 
         private System.Windows.Forms.Button bu_Root;
 
@@ -79,8 +79,8 @@ namespace GL_SetSB
 
         private void bu_setIEMI_Click(object sender, EventArgs e)
         {
-            SetIEMI sEMI = new SetIEMI();
-            sEMI.Show();
+            SetIEMI setIEMI = new SetIEMI();
+            setIEMI.Show();
         }
 
         private void bu_uninstall_Click(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace GL_SetSB
             viewLog.Show();
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void bu_expandSD_Click(object sender, EventArgs e)
         {
             ExpandSD expandSD = new ExpandSD();
             expandSD.Show();
@@ -141,13 +141,12 @@ namespace GL_SetSB
             // The "Show" entry of the "Function" section is decrypted and split on commas. A value
             // of "1" shows the matching tool button; any other value hides it.
             ConfigIniClass configIniClass = new ConfigIniClass();
-            string[] array = PublicMethod.DecryptDES(configIniClass.ReadValue("Function", "Show")).Split(new char[]
+            string[] show = PublicMethod.DecryptDES(configIniClass.ReadValue("Function", "Show")).Split(new char[]
             {
                 ','
             });
-            int num = 0;
             // bu_Add comes last, so when it is shown it lands after every visible tool.
-            Button[] array2 = new Button[]
+            Button[] buttons = new Button[]
             {
                 this.bu_sharefile,
                 this.bu_resolution,
@@ -158,18 +157,17 @@ namespace GL_SetSB
                 this.bu_viewLog,
                 this.bu_setIEMI,
                 this.bu_uninstall,
-                this.button8,
+                this.bu_expandSD,
                 this.bu_moverSD,
                 this.bu_Add
             };
-            Button[] array3 = array2;
-            for (int i = 0; i < array3.Length; i++)
+            for (int i = 0; i < buttons.Length; i++)
             {
-                Button button = array3[i];
-                // Each flag is matched to the button at the same index in array2, so this order
+                Button button = buttons[i];
+                // Each flag is matched to the button at the same index in buttons, so this order
                 // must match the order of the config list. A list with fewer than 12 entries
                 // throws IndexOutOfRangeException, and extra entries are ignored.
-                if (array[num] == "1")
+                if (show[i] == "1")
                 {
                     // Only visible buttons take a grid slot, so hidden ones leave no gaps. The
                     // designer positions of visible buttons are replaced here.
@@ -191,7 +189,6 @@ namespace GL_SetSB
                 {
                     button.Visible = false;
                 }
-                num++;
             }
         }
 
@@ -209,7 +206,7 @@ namespace GL_SetSB
             this.bu_linkAPP = new Button();
             this.bu_viewLog = new Button();
             this.bu_moverSD = new Button();
-            this.button8 = new Button();
+            this.bu_expandSD = new Button();
             this.bu_Root = new Button();
             this.bu_Add = new Button();
             this.bu_setIEMI = new Button();
@@ -267,22 +264,22 @@ namespace GL_SetSB
             this.bu_moverSD.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.bu_moverSD.UseVisualStyleBackColor = true;
             this.bu_moverSD.Click += new System.EventHandler(this.bu_moverSD_Click);
-            this.button8.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.button8.FlatAppearance.BorderSize = 0;
-            this.button8.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
-            this.button8.FlatAppearance.MouseDownBackColor = System.Drawing.Color.LightGray;
-            this.button8.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Gainsboro;
-            this.button8.FlatStyle = FlatStyle.Flat;
-            this.button8.Image = Resources.sd;
-            this.button8.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.button8.Location = new System.Drawing.Point(302, 297);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(92, 76);
-            this.button8.TabIndex = 4;
-            this.button8.Text = "扩充SD储存卡";
-            this.button8.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.bu_expandSD.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.bu_expandSD.FlatAppearance.BorderSize = 0;
+            this.bu_expandSD.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
+            this.bu_expandSD.FlatAppearance.MouseDownBackColor = System.Drawing.Color.LightGray;
+            this.bu_expandSD.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Gainsboro;
+            this.bu_expandSD.FlatStyle = FlatStyle.Flat;
+            this.bu_expandSD.Image = Resources.sd;
+            this.bu_expandSD.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.bu_expandSD.Location = new System.Drawing.Point(302, 297);
+            this.bu_expandSD.Name = "bu_expandSD";
+            this.bu_expandSD.Size = new System.Drawing.Size(92, 76);
+            this.bu_expandSD.TabIndex = 4;
+            this.bu_expandSD.Text = "扩充SD储存卡";
+            this.bu_expandSD.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.bu_expandSD.UseVisualStyleBackColor = true;
+            this.bu_expandSD.Click += new System.EventHandler(this.bu_expandSD_Click);
             this.bu_Root.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.bu_Root.FlatAppearance.BorderSize = 0;
             this.bu_Root.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
@@ -417,7 +414,7 @@ namespace GL_SetSB
             base.Controls.Add(this.bu_linkAPP);
             base.Controls.Add(this.bu_viewLog);
             base.Controls.Add(this.bu_moverSD);
-            base.Controls.Add(this.button8);
+            base.Controls.Add(this.bu_expandSD);
             base.Controls.Add(this.bu_Root);
             base.Controls.Add(this.bu_Add);
             base.Controls.Add(this.bu_setIEMI);
