@@ -118,7 +118,7 @@ namespace GeiLiTool
             info.Arguments = " ";
             info.WorkingDirectory = "";//启动应用程序的初始目录
             info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;//窗口状态
-            System.Diagnostics.Process Proc = System.Diagnostics.Process.Start(info);
+            System.Diagnostics.Process.Start(info);
         }
         /// <summary>
         /// Text of the last balloon shown by timerTip, kept so the same message is not shown twice.
@@ -308,7 +308,7 @@ namespace GeiLiTool
         private void buClose_Click(object sender, EventArgs e)
         {
             // Environment.Exit ends the process at once, without raising FormClosing. The tray
-            // menu's exit at 457 goes through the normal Close path instead.
+            // menu's exit (CloseToolStripMenuItem_Click) goes through the normal Close path instead.
             notifyIcon.Dispose();
             Environment.Exit(0);
         }

@@ -16,8 +16,8 @@ namespace 给力助手升级程序
         string url = "";
         private void Upgrade_Load(object sender, EventArgs e)
         {
-            string NowVerUrl2 = @"http://www.vendor.example/geili/ver1.1.3.txt";
-            string NewVer = GetPage(NowVerUrl2, Encoding.UTF8);
+            string NowVerUrl = @"http://www.vendor.example/geili/ver1.1.3.txt";
+            string NewVer = GetPage(NowVerUrl, Encoding.UTF8);
             if (NewVer != "")
             {
                 try
@@ -112,7 +112,7 @@ namespace 给力助手升级程序
                 Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
@@ -122,7 +122,7 @@ namespace 给力助手升级程序
                     {
                         prog.Value = (int)totalDownloadedByte;
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
 
                     percent = (float)totalDownloadedByte / (float)totalBytes * 100;
                     label1.Text = "进度" + percent.ToString() + "%";

@@ -221,7 +221,7 @@ namespace GL_PublicClass.ItemClass
                 Stream so = new FileStream(filename, FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
@@ -231,7 +231,7 @@ namespace GL_PublicClass.ItemClass
                     {
                         prog.Value = (int)totalDownloadedByte;
                     }
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
 
                     percent = (float)totalDownloadedByte / (float)totalBytes * 100;
                     label1.Text = "下载进度" + percent.ToString() + "%";
