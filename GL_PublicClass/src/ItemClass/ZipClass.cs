@@ -43,12 +43,12 @@ namespace GL_PublicClass.ItemClass
             {
                 using (ZipFile zip = new ZipFile(zipName, Encoding.Default))
                 {
-                    bar.Maximum = zip.Count;
+                    OnBarThread(bar, delegate { bar.Maximum = zip.Count; });
                     int k =1;
                     foreach (ZipEntry e in zip)
                     {
                         e.Extract(UnPath);
-                        bar.Value = k;
+                        OnBarThread(bar, delegate { bar.Value = k; });
                         k++;
                     }
                 }
@@ -59,6 +59,21 @@ namespace GL_PublicClass.ItemClass
                 return false;
             }
             
+        }
+
+        /// <summary>
+        /// 在进度条的界面线程上改变它：下载线程也调用UnZip
+        /// </summary>
+        private static void OnBarThread(ProgressBar bar, MethodInvoker change)
+        {
+            if (bar.InvokeRequired)
+            {
+                bar.Invoke(change);
+            }
+            else
+            {
+                change();
+            }
         }
         #endregion
     }
