@@ -105,6 +105,7 @@ namespace Tests
         {
             File.Copy("/bin/sleep", "/tmp/mzw_adb", true);
             Process helper = Process.Start(new ProcessStartInfo("/tmp/mzw_adb", "60") { UseShellExecute = false });
+            Wait(() => Process.GetProcessesByName("mzw_adb").Length > 0);
             StartEmulator();
             Ui(() =>
             {
